@@ -1,0 +1,19 @@
+namespace SelroFen.EdupenPRO.SideBar.Views
+{
+	using System.Windows;
+	using System.Windows.Controls;
+
+	/// <summary>
+	/// Interaction logic for MediaContentSideBarView.xaml
+	/// </summary>
+	public partial class MediaContentSideBarView : UserControl
+	{
+		/// <summary>
+		/// The constructor only loads the markup; there is no other logic here.
+		/// </summary>
+		public MediaContentSideBarView()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,21 @@
+namespace SelroFen.EdupenPRO.SideBar.Views
+{
+	using System.Windows;
+	using System.Windows.Controls;
+
+
+	/// <summary>
+	/// Interaction logic for PageListSideBarView.xaml
+	/// </summary>
+	public partial class PageListSideBarView : UserControl
+	{
+		/// <summary>
+		/// The constructor only loads the markup; there is no other logic here.
+		/// </summary>
+		public PageListSideBarView()
+		{
+			InitializeComponent();
+		}
+
+	}
+}

@@ -1,0 +1,81 @@
+using System.Diagnostics;
+using SelroFen.EdupenPRO.PlugInBoards.Views;
+using SelroFen.EdupenPRO.Properties;
+
+namespace SelroFen.EdupenPRO.ViewModels
+{
+    /// <summary>
+    /// 앱 하위 메뉴의 뷰 모델입니다.
+    /// </summary>
+    public class SubMenuWindowViewModel : SubMenuViewModelBase
+    {
+        /// <summary>
+        /// 클래스의 인스턴스를 반환합니다.
+        /// </summary>
+        public static SubMenuWindowViewModel Instance
+        {
+            // Created on first access, and every caller shares this one instance.
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = new SubMenuWindowViewModel();
+                }
+                return _instance;
+            }
+        }
+        private static SubMenuWindowViewModel _instance;
+
+        /// <summary>
+        /// 클래스의 인스턴스를 초기화합니다.
+        /// </summary>
+        SubMenuWindowViewModel()
+        {
+        }
+
+        /// <summary>
+        /// 도움말 파일 열기 명령입니다.
+        /// </summary>
+        public RelayCommand CmdOpenHelpFile
+        {
+            // Created on first read and reused after that.
+            get { return _cmdOpenHelpFile ?? (_cmdOpenHelpFile = new RelayCommand(OpenHelpFileExecute)); }
+        }
+        private RelayCommand _cmdOpenHelpFile;
+
+        /// <summary>
+        /// 현재 언어에 맞는 도움말 파일을 엽니다.
+        /// </summary>
+        private void OpenHelpFileExecute()
+        {
+            // Only Korean has its own help file, and every other listed culture opens the English
+            // one. A culture missing from this switch opens nothing. The paths are relative, so
+            // they resolve against the working directory, and Process.Start throws if the file is
+            // not there.
+            switch (LocalizedStringViewModel.Instance.CurrentCultureType)
+            {
+                case LocalizedStringViewModel.CultureType.Korean:
+                    Process.Start("Helps\\EdupenPROHelp-ko-KR.xps");
+                    break;
+                case LocalizedStringViewModel.CultureType.English:
+                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
+                    break;
+                case LocalizedStringViewModel.CultureType.Japanese:
+                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
+                    break;
+                case LocalizedStringViewModel.CultureType.Russian:
+                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
+                    break;
+                case LocalizedStringViewModel.CultureType.Spanish:
+                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
+                    break;
+                case LocalizedStringViewModel.CultureType.Arabic:
+                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
+                    break;
+                case LocalizedStringViewModel.CultureType.ChineseTaiwan:
+                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
+                    break;
+            }
+        }
+    }
+}
