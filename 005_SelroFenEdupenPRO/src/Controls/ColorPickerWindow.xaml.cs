@@ -1,4 +1,3 @@
-using SelroFen.Utility.ValueConverters;
 using System;
 using System.ComponentModel;
 using System.Windows;

@@ -9,7 +9,7 @@ namespace SelroFen.EdupenPRO.Controls
     public partial class PageViewer : UserControl
     {
         /// <summary>
-        /// Its XAML holds only an empty Grid; no logic lives here.
+        /// Its XAML shows the bound page; no logic lives here.
         /// </summary>
         public PageViewer()
         {

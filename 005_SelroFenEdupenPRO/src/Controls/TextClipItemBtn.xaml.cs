@@ -1,4 +1,3 @@
-using SelroFen.Utility.ToolEx;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows;
 using System.Windows.Controls;
 
-using SelroFen.EdupenPRO.LocalizedString;
 using SelroFen.EdupenPRO.Models;
 using SelroFen.EdupenPRO.Properties;
 
@@ -236,7 +235,7 @@ namespace SelroFen.EdupenPRO.ViewModels
                 // document with no pages closes without asking.
                 if (DocEditor.CurrentDoc != null && DocEditor.CurrentDoc.Pages != null && DocEditor.CurrentDoc.Pages.Count > 0)
                 {
-                    var result = MessageBox.Show(StringResource.MsgSaveDocument, "", MessageBoxButton.YesNo);
+                    var result = MessageBox.Show(LocalizedString.StringResource.MsgSaveDocument, "", MessageBoxButton.YesNo);
 
                     if (result == MessageBoxResult.Yes)
                     {

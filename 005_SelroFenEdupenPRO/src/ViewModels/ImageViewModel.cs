@@ -1,6 +1,5 @@
 using System.Windows.Media.Imaging;
 using System.Windows;
-using SelroFen.DocumentImport;
 
 namespace SelroFen.EdupenPRO.ViewModels
 {

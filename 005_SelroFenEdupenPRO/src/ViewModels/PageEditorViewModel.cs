@@ -1,5 +1,4 @@
 using SelroFen.EdupenPRO.Adorners;
-using SelroFen.EdupenPRO.ModelWrappers;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
