@@ -8,7 +8,6 @@ namespace SelroFen.EdupenPRO.SideBar.ViewModels
 	using System.IO;
 
 	using SelroFen.EdupenPRO.ViewModels;
-	using SelroFen.EdupenPRO.Common;
 
 	/// <summary>
 	/// Browses .jpg files under the background folder. Picking one sets the document editor's

@@ -8,7 +8,6 @@ namespace SelroFen.EdupenPRO.SideBar.ViewModels
 	using System.IO;
 
 	using SelroFen.EdupenPRO.ViewModels;
-	using SelroFen.EdupenPRO.Common;
 
 	/// <summary>
 	/// Browses .jpg and .png clips under the content folder. Unlike the background bar, it keeps no

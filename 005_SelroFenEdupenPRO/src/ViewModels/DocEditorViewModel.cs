@@ -94,13 +94,14 @@ namespace SelroFen.EdupenPRO.ViewModels
 
         /// <summary>
         /// Inserts a blank page after the current one and shows it; starts a document if none is
-        /// open.
+        /// open. The document comes from the document manager, so the manager exists before any
+        /// document has pages (its first use starts a new document).
         /// </summary>
         private void AddNewPageExecute()
         {
             if (CurrentDoc == null)
             {
-                CurrentDoc = new DocViewModel();
+                DocManager.CmdCreateNewDoc.Execute(null);
             }
 
             PageViewModel page = new PageViewModel();
