@@ -59,22 +59,19 @@ namespace SelroFen.EdupenPRO.ViewModels
             // 지우개에 설정하고
             PageEditor.InkScreen.EraserShape = currentEraserShape;
 
-            // 입력 모드를 선 지우개로 변경합니다.
-            PageEditor.ScreenInput = PageEditorViewModel.ScreenInputMode.Eraser;
-
-            // Eraser input is set first and then replaced by the mode-specific input. For a mode
-            // missing from this switch, plain Eraser stays in effect. InkCanvasEditingMode.None
-            // maps to boundary erasing, not to erasing being off.
+            // The input follows the eraser mode. For a mode missing from this switch, the input
+            // stays as it was. InkCanvasEditingMode.None maps to rectangle erasing, not to erasing
+            // being off.
             switch (CurrentEraserMode)
             {
                 case InkCanvasEditingMode.EraseByPoint:
-                    PageEditor.ScreenInput = PageEditorViewModel.ScreenInputMode.EraseByTouch;
+                    PageEditor.ScreenInput = PageEditorViewModel.ScreenInputMode.EraseByPoint;
                     break;
                 case InkCanvasEditingMode.EraseByStroke:
                     PageEditor.ScreenInput = PageEditorViewModel.ScreenInputMode.EraseByStroke;
                     break;
                 case InkCanvasEditingMode.None:
-                    PageEditor.ScreenInput = PageEditorViewModel.ScreenInputMode.EraseByBoundary;
+                    PageEditor.ScreenInput = PageEditorViewModel.ScreenInputMode.EraseByRect;
                     break;
             }
         }

@@ -54,25 +54,22 @@ namespace SelroFen.EdupenPRO.ViewModels
             // not there.
             switch (LocalizedStringViewModel.Instance.CurrentCultureType)
             {
-                case LocalizedStringViewModel.CultureType.Korean:
+                case LocalizedStringViewModel.CultureType.koKR:
                     Process.Start("Helps\\EdupenPROHelp-ko-KR.xps");
                     break;
-                case LocalizedStringViewModel.CultureType.English:
+                case LocalizedStringViewModel.CultureType.enUS:
                     Process.Start("Helps\\EdupenPROHelp-en-US.xps");
                     break;
-                case LocalizedStringViewModel.CultureType.Japanese:
+                case LocalizedStringViewModel.CultureType.jaJP:
                     Process.Start("Helps\\EdupenPROHelp-en-US.xps");
                     break;
-                case LocalizedStringViewModel.CultureType.Russian:
+                case LocalizedStringViewModel.CultureType.ruRU:
                     Process.Start("Helps\\EdupenPROHelp-en-US.xps");
                     break;
-                case LocalizedStringViewModel.CultureType.Spanish:
+                case LocalizedStringViewModel.CultureType.arSA:
                     Process.Start("Helps\\EdupenPROHelp-en-US.xps");
                     break;
-                case LocalizedStringViewModel.CultureType.Arabic:
-                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
-                    break;
-                case LocalizedStringViewModel.CultureType.ChineseTaiwan:
+                case LocalizedStringViewModel.CultureType.zhCN:
                     Process.Start("Helps\\EdupenPROHelp-en-US.xps");
                     break;
             }

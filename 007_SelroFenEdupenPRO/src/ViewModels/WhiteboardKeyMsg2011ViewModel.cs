@@ -87,7 +87,8 @@ namespace SelroFen.EdupenPRO.ViewModels
         private void ProcessWParam1(uint lParam)
         {
             // This runs for every code, including unknown ones, so any wParam 1 message closes an
-            // open plug-in board.
+            // open plug-in board. The board that was open is kept for the glass toggle below.
+            PlugInBoardViewModelBase openBoard = SubMenuTool.PlugInBoard;
             SubMenuTool.CmdClosePlugInBoard.Execute(null);
 
             // lParam is matched exactly, and several values lead to the same action. An unknown
@@ -129,7 +130,7 @@ namespace SelroFen.EdupenPRO.ViewModels
                 // Acts as a toggle: if the glass window is open it is only closed. Otherwise the
                 // tools submenu is selected before the glass window opens.
                 case 4291821567:
-                    if (SubMenuTool.PlugInBoard != null && SubMenuTool.PlugInBoard is GlassWindowViewModel)
+                    if (openBoard != null && openBoard is GlassWindowViewModel)
                     {
                         SubMenuTool.CmdClosePlugInBoard.Execute(null);
                     }

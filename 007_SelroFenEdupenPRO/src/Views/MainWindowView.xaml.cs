@@ -1,5 +1,4 @@
 using SelroFen.EdupenPRO.ViewModels;
-using SelroFen.EdupenPROBase;
 using System;
 using System.Windows;
 using System.Windows.Controls;
