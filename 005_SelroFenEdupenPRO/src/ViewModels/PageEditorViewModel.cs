@@ -773,6 +773,36 @@ namespace SelroFen.EdupenPRO.ViewModels
             }
         }
 
+        private RelayCommand _cmdImportMovie;
+        /// <summary>
+        /// Adds a movie clip for a movie file chosen in a dialog; the page keeps only its path.
+        /// </summary>
+        public RelayCommand CmdImportMovie
+        {
+            get
+            {
+                if (_cmdImportMovie == null)
+                {
+                    _cmdImportMovie = new RelayCommand(ImportMovieExecute);
+                }
+
+                return _cmdImportMovie;
+            }
+        }
+
+        private void ImportMovieExecute()
+        {
+            Microsoft.Win32.OpenFileDialog dlg = new Microsoft.Win32.OpenFileDialog();
+            dlg.Filter = "Movies|*.wmv;*.avi;*.mp4;*.mpg;*.mpeg";
+
+            if (dlg.ShowDialog() == true)
+            {
+                MovieClipItemViewModel movieItem = new MovieClipItemViewModel();
+                movieItem.MediaUri = new Uri(dlg.FileName);
+                this.CmdAddClipItem.Execute(movieItem);
+            }
+        }
+
 
     }
 }
