@@ -24,7 +24,8 @@ namespace SelroFen.EdupenPRO
             mainWindow.Show();
             mainWindow.Hide();
 
-            new MenuWindowView().Show();
+            // Owned by the page window, the menu window stays above it and stays shown while it hides.
+            new MenuWindowView { Owner = mainWindow }.Show();
 
             // Hooks the board's key messages on the main window's handle.
             WhiteboardKeyMsg2011ViewModel keyMessages = WhiteboardKeyMsg2011ViewModel.Instance;

@@ -4,6 +4,7 @@ using SelroFen.EdupenPRO.ViewModels;
 using SelroFen.EdupenPRO.AssistBoard.ViewModels;
 using SelroFen.EdupenPRO.PlugInBoards.ViewModels;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 
 namespace SelroFen.EdupenPRO
@@ -41,14 +42,21 @@ namespace SelroFen.EdupenPRO
             KeyGesture kg;
             KeyBinding kb;
 
-            // Page Up and Page Down do the same as F22 and F23 below.
-            kg = new KeyGesture(Key.Prior);
-            kb = new KeyBinding(DocEditorViewModel.Instance.CmdMovePreviousPage, kg);
-            window.InputBindings.Add(kb);
-
-            kg = new KeyGesture(Key.Next);
-            kb = new KeyBinding(DocEditorViewModel.Instance.CmdMoveNextPage, kg);
-            window.InputBindings.Add(kb);
+            // Page Up and Page Down do the same as F22 and F23 below. They are taken before the
+            // window's controls see them, since a focused list or slider uses them itself; a text
+            // box being typed in keeps them.
+            window.PreviewKeyDown += (sender, e) =>
+            {
+                if (Keyboard.Modifiers != ModifierKeys.None || e.OriginalSource is TextBoxBase)
+                    return;
+                ICommand command = e.Key == Key.Prior ? DocEditorViewModel.Instance.CmdMovePreviousPage
+                    : e.Key == Key.Next ? DocEditorViewModel.Instance.CmdMoveNextPage : null;
+                if (command == null)
+                    return;
+                if (command.CanExecute(null))
+                    command.Execute(null);
+                e.Handled = true;
+            };
 
 
             // eraser : ctrl + alt + shift + D/P/`

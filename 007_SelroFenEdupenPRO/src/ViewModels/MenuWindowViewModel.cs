@@ -48,6 +48,13 @@ namespace SelroFen.EdupenPRO.ViewModels
             // The menu starts docked at the bottom. This setter also sets the first board margin,
             // so MainMenuBarViewModel.Instance is first read during construction.
             IsVisibleMainMenuBottom = true;
+            MainMenuBar.PropertyChanged += (sender, e) =>
+            {
+                if (e.PropertyName == "MainMenuButtonSize")
+                {
+                    UpdateAssistBoardMargin();
+                }
+            };
         }
 
         /// <summary>

@@ -56,6 +56,8 @@ namespace SelroFen.EdupenPRO.ViewModels
                     PlugInBoard = null;
             };
             PlugInBoard = board;
+            // The board's window takes the focus, so the shortcuts go with it.
+            EdupenPROKeyBinding.Instance.InitBinding(window);
             window.Show();
         }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Diagnostics;
+using System.IO;
 using SelroFen.EdupenPRO.PlugInBoards.Views;
 using SelroFen.EdupenPRO.Properties;
 
@@ -49,28 +51,28 @@ namespace SelroFen.EdupenPRO.ViewModels
         private void OpenHelpFileExecute()
         {
             // Only Korean has its own help file, and every other listed culture opens the English
-            // one. A culture missing from this switch opens nothing. The paths are relative, so
-            // they resolve against the working directory, and Process.Start throws if the file is
-            // not there.
+            // one. The files are found beside the exe, whatever the working folder is.
+            string helps = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Helps");
             switch (LocalizedStringViewModel.Instance.CurrentCultureType)
             {
                 case LocalizedStringViewModel.CultureType.koKR:
-                    Process.Start("Helps\\EdupenPROHelp-ko-KR.xps");
+                    Process.Start(Path.Combine(helps, "EdupenPROHelp-ko-KR.xps"));
                     break;
                 case LocalizedStringViewModel.CultureType.enUS:
-                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
+                    Process.Start(Path.Combine(helps, "EdupenPROHelp-en-US.xps"));
                     break;
                 case LocalizedStringViewModel.CultureType.jaJP:
-                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
+                    Process.Start(Path.Combine(helps, "EdupenPROHelp-en-US.xps"));
                     break;
                 case LocalizedStringViewModel.CultureType.ruRU:
-                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
+                    Process.Start(Path.Combine(helps, "EdupenPROHelp-en-US.xps"));
                     break;
                 case LocalizedStringViewModel.CultureType.arSA:
-                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
+                    Process.Start(Path.Combine(helps, "EdupenPROHelp-en-US.xps"));
                     break;
                 case LocalizedStringViewModel.CultureType.zhCN:
-                    Process.Start("Helps\\EdupenPROHelp-en-US.xps");
+                case LocalizedStringViewModel.CultureType.kkKZ:
+                    Process.Start(Path.Combine(helps, "EdupenPROHelp-en-US.xps"));
                     break;
             }
         }
