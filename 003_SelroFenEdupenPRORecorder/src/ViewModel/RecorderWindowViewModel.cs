@@ -96,6 +96,8 @@ namespace SelroFen.EdupenPRO.Recorder.ViewModel
                 }
                 catch (Exception)
                 {
+                    // A control that failed to be made is dropped, so the next click asks again.
+                    UnLoaded();
                     //화면캡쳐 설치
                     MessageBoxResult result = MessageBox.Show(this.LocalizedString.StringResource.InstallRecorderLib, "warning", MessageBoxButton.OKCancel);
                     if (result == MessageBoxResult.OK)

@@ -803,6 +803,23 @@ namespace SelroFen.EdupenPRO.ViewModels
             }
         }
 
+        private RelayCommand _cmdAddCamClip;
+        /// <summary>
+        /// Adds a camera clip; its view shows the camera's picture once it loads.
+        /// </summary>
+        public RelayCommand CmdAddCamClip
+        {
+            get
+            {
+                if (_cmdAddCamClip == null)
+                {
+                    _cmdAddCamClip = new RelayCommand(() => this.CmdAddClipItem.Execute(new CamClipItemViewModel()));
+                }
+
+                return _cmdAddCamClip;
+            }
+        }
+
 
     }
 }
