@@ -32,13 +32,12 @@ namespace SelroFen.EdupenPRO
 
                 for (int i = 0; i < e.Stroke.StylusPoints.Count; i++)
                 {
+                    StylusPoint newPoint = e.Stroke.StylusPoints[i];
                     if (i < 9191)
                     {
-                        StylusPoint newPoint = e.Stroke.StylusPoints[i];
                         newPoint.PressureFactor = customRenderer.PressureFactorList[i];
-                        newPoints.Add(newPoint);
-
                     }
+                    newPoints.Add(newPoint);
 
                 }
 

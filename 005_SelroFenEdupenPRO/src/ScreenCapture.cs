@@ -34,6 +34,8 @@ namespace SelroFen.EdupenPRO
             //convert the bimap to a memory stream
             MemoryStream ms = new MemoryStream();
             bitmap.Save(ms, ImageFormat.Png);
+            graphics.Dispose();
+            bitmap.Dispose();
             // Save leaves the stream at its end. BitmapImage reads from the current position, so
             // it is rewound.
             ms.Position = 0;

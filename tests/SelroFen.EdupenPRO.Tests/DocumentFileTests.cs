@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using SelroFen.EdupenPRO.Models;
 using Xunit;
 
@@ -11,6 +14,21 @@ namespace SelroFen.EdupenPRO.Tests
     /// </summary>
     public class DocumentFileTests
     {
+        /// <summary>
+        /// A serializable type that is not part of a document; it counts how often a load made it.
+        /// </summary>
+        [Serializable]
+        private class OtherProgramsData : ISerializable
+        {
+            public static int Made;
+
+            public OtherProgramsData() { }
+
+            protected OtherProgramsData(SerializationInfo info, StreamingContext context) { Made++; }
+
+            public void GetObjectData(SerializationInfo info, StreamingContext context) { }
+        }
+
         [Fact]
         public void SavedDocumentOpensWithItsPagesBackgroundAndClips()
         {
@@ -59,6 +77,26 @@ namespace SelroFen.EdupenPRO.Tests
 
             Assert.Throws<FileNotFoundException>(() => EdupenDoc.DeSerialize(fileName));
             Assert.False(File.Exists(fileName));
+        }
+
+        [Fact]
+        public void OpeningAFileOfAnotherTypeFailsWithoutMakingIt()
+        {
+            string fileName = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".epDoc");
+            try
+            {
+                using (Stream stream = File.Open(fileName, FileMode.Create))
+                {
+                    new BinaryFormatter().Serialize(stream, new OtherProgramsData());
+                }
+
+                Assert.Throws<SerializationException>(() => EdupenDoc.DeSerialize(fileName));
+                Assert.Equal(0, OtherProgramsData.Made);
+            }
+            finally
+            {
+                File.Delete(fileName);
+            }
         }
     }
 }

@@ -56,12 +56,13 @@ namespace SelroFen.EdupenPRO.Adorners
 
             _transformGroup = new TransformGroup();
             _transT = new TranslateTransform(rect.Left, rect.Top);
-            _scaleT = new ScaleTransform(1, 1);
-            _rotateT = new RotateTransform(0);
+            _scaleT = new ScaleTransform(1, 1, Width / 2, Height / 2);
+            _rotateT = new RotateTransform(0, Width / 2, Height / 2);
 
-            // Children apply in order, so rotate and scale act about this control's own top-left,
-            // then the translate moves it to the selection's top-left. Width and Height keep the
-            // original size; only these transforms change.
+            // Children apply in order, so rotate and scale act about this control's own centre,
+            // the point the strokes turn and scale about, then the translate moves it to the
+            // selection's top-left. Width and Height keep the original size; only these
+            // transforms change.
             _transformGroup.Children.Add(_rotateT);
             _transformGroup.Children.Add(_scaleT);
             _transformGroup.Children.Add(_transT);
@@ -83,9 +84,8 @@ namespace SelroFen.EdupenPRO.Adorners
             Point rotateCenter = new Point(Width / 2, Height / 2);
 
             // The frame accumulates the whole gesture in its own transforms, while the strokes
-            // receive only this event's delta below.
-            _transT.X += e.DeltaManipulation.Translation.X;
-            _transT.Y += e.DeltaManipulation.Translation.Y;
+            // receive only this event's delta below. Its translate moves only after the strokes'
+            // pivot is taken, so they turn and scale about the frame's centre before this step.
             _scaleT.ScaleX *= e.DeltaManipulation.Scale.X;
             _scaleT.ScaleY *= e.DeltaManipulation.Scale.Y;
             _rotateT.Angle += e.DeltaManipulation.Rotation;
@@ -109,6 +109,8 @@ namespace SelroFen.EdupenPRO.Adorners
             // now translate 
             matrix.Translate(e.DeltaManipulation.Translation.X,
                              e.DeltaManipulation.Translation.Y);
+            _transT.X += e.DeltaManipulation.Translation.X;
+            _transT.Y += e.DeltaManipulation.Translation.Y;
 
             // false leaves stylus tip shapes untransformed, so pen width stays the same when
             // scaling.

@@ -45,6 +45,7 @@ namespace SelroFen.EdupenPRO.Models
             using (Stream stream = File.Open(filename, FileMode.Open))
             {
                 BinaryFormatter bFormatter = new BinaryFormatter();
+                bFormatter.Binder = new DocumentBinder();
 
                 objectToSerialize = (EdupenDoc)bFormatter.Deserialize(stream);
             }
@@ -52,6 +53,27 @@ namespace SelroFen.EdupenPRO.Models
         }
 
         #endregion  
+
+        /// <summary>
+        /// Lets an opened file build only the document's own types; any other type in the file
+        /// fails the load with a SerializationException before it is made.
+        /// </summary>
+        private sealed class DocumentBinder : SerializationBinder
+        {
+            private static readonly Type[] DocumentTypes =
+            {
+                typeof(EdupenDoc), typeof(List<EdupenPage>), typeof(EdupenPage), typeof(Colour),
+                typeof(List<ClipItem>), typeof(ClipItem), typeof(ImageClipItem), typeof(MovieClipItem), typeof(CamClipItem)
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (Array.IndexOf(DocumentTypes, type) < 0)
+                    throw new SerializationException("Not a type of an EdupenPRO document: " + typeName);
+                return type;
+            }
+        }
     }
     
 }

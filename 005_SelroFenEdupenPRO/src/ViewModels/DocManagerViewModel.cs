@@ -158,7 +158,8 @@ namespace SelroFen.EdupenPRO.ViewModels
             if (this.SaveCanExecute())
             {
                 // The name comes from the culture-dependent long date. If two files in DocDir
-                // start with that text, the name becomes "<date>(2).epDoc".
+                // start with that text, the name becomes "<date>(2).epDoc", or the next number
+                // after it that no file in DocDir has yet.
                 string fileName = DateTime.Now.ToLongDateString();
                 FileInfo[] infos = AppManager.DocDir.GetFiles("*.epDoc");
                 // The pattern matches any extension, so .xps exports named with the same date also
@@ -167,7 +168,10 @@ namespace SelroFen.EdupenPRO.ViewModels
 
                 if (existingFiles.Count() > 0)
                 {
-                    fileName = fileName + "(" + existingFiles.Count().ToString() + ")";
+                    int count = existingFiles.Count();
+                    while (File.Exists(Path.Combine(AppManager.DocDir.FullName, fileName + "(" + count.ToString() + ").epDoc")))
+                        count++;
+                    fileName = fileName + "(" + count.ToString() + ")";
                 }
 
                 fileName += ".epDoc";

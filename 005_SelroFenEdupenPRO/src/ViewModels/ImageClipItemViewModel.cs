@@ -52,9 +52,9 @@ namespace SelroFen.EdupenPRO.ViewModels
       ret.Angle = RotateT.Angle;
       ret.Left = TransT.X;
       ret.Top = TransT.Y;
-      // The image is re-encoded as JPEG on every save, so a PNG source loses its format and any
-      // transparency.
-      ret.ImageBytes = BitmapSourceHelper.ToJpgByteArray(BitmapSrc);
+      // Kept as PNG, which loses nothing, so transparency survives and repeated saves don't
+      // degrade the picture.
+      ret.ImageBytes = BitmapSourceHelper.ToPngByteArray(BitmapSrc);
 
       return ret;
     }

@@ -184,7 +184,7 @@ namespace SelroFen.EdupenPRO.ViewModels
 
     private bool MoveLastCanExecute()
     {
-      if (MediaControl == null)
+      if (MediaControl == null || !MediaControl.NaturalDuration.HasTimeSpan)
       {
         return false;
       }
@@ -194,7 +194,7 @@ namespace SelroFen.EdupenPRO.ViewModels
 
     /// <summary>
     /// Pauses first, then seeks to the natural duration. NaturalDuration only has a TimeSpan once
-    /// the media is open; before that, reading it throws.
+    /// the media is open, so until then the command is disabled and does nothing.
     /// </summary>
     private void MoveLastExecute()
     {

@@ -136,14 +136,14 @@ namespace SelroFen.EdupenPRO.ViewModels
         /// <summary>
         /// From the second finger onward, drawing stops and the canvas pans instead. Any rectangle
         /// erase in progress is cancelled, and the editing mode is saved so it can be restored
-        /// later.
+        /// later; further fingers while panning leave the saved mode as it is.
         /// </summary>
         private void CanvasMove_TouchEnter(object sender, TouchEventArgs e)
         {
             if (CanvasMoveEnabled)
             {
                 _touchCount4CanvasMove++;
-                if (_touchCount4CanvasMove > 1)             // 터치가 2개 이상일 때
+                if (_touchCount4CanvasMove > 1 && !_isOncanvasMove)             // 터치가 2개 이상일 때
                 {
                     if (_isOnEraseByRect)
                     {
@@ -273,6 +273,7 @@ namespace SelroFen.EdupenPRO.ViewModels
                 Point current = e.MouseDevice.GetPosition(this.InkScreen);
                 if (current.X > _startPoint.X)
                 {
+                    InkCanvas.SetLeft(rect, _startPoint.X);
                     rect.Width = current.X - this._startPoint.X;
                 }
                 else
@@ -282,6 +283,7 @@ namespace SelroFen.EdupenPRO.ViewModels
                 }
                 if (current.Y > _startPoint.Y)
                 {
+                    InkCanvas.SetTop(rect, _startPoint.Y);
                     rect.Height = current.Y - _startPoint.Y;
                 }
                 else

@@ -95,7 +95,7 @@ namespace SelroFen.EdupenPRO.ViewModels
                 AllScreens.Add(wpfScreen);
             }
             //如果序号错乱
-            if (AllScreens.Count < nWIndex + 1)
+            if (AllScreens.Count > 0 && AllScreens.Count < nWIndex + 1)
             {
                 // A saved index beyond the list, such as 2 with two monitors, falls back to the
                 // first screen.
