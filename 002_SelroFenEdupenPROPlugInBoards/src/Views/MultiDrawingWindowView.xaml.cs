@@ -20,7 +20,8 @@ namespace SelroFen.EdupenPRO.PlugInBoards.Views
 
         /// <summary>
         /// Indexed by TouchDevice.Id, with one open stroke per finger, so several fingers can draw
-        /// at once on each side. A null slot means no stroke is open for that id.
+        /// at once on each side. A null slot, or an id past the end, means no stroke is open for
+        /// that id.
         /// </summary>
         List<Stroke> LeftTouchIDStrokes = new List<Stroke>();
         List<Stroke> RightTouchIDStrokes = new List<Stroke>(); 
@@ -30,8 +31,8 @@ namespace SelroFen.EdupenPRO.PlugInBoards.Views
             InitializeComponent();
             this.Loaded += new RoutedEventHandler(MultiDrawingWindowView_Loaded);
 
-            // Pre-fills 120 null slots so a device id can be used directly as an index. Ids of 120
-            // or more fall outside the list and the indexer throws.
+            // Pre-fills 120 null slots so a device id can be used directly as an index. A touch
+            // down with a higher id adds slots up to it.
             for (int i = 0; i < 120; i++)
             {
                 LeftTouchIDStrokes.Add(null);
@@ -82,6 +83,12 @@ namespace SelroFen.EdupenPRO.PlugInBoards.Views
                 stroke.DrawingAttributes = this_canvas.DefaultDrawingAttributes.Clone();
                 this_canvas.Strokes.Add(stroke);
 
+                while (LeftTouchIDStrokes.Count <= e.TouchDevice.Id)
+                {
+                    LeftTouchIDStrokes.Add(null);
+                    RightTouchIDStrokes.Add(null);
+                }
+
                 // Any canvas not named CanvasLeft is treated as the right half.
                 if (this_canvas.Name == "CanvasLeft")
                     LeftTouchIDStrokes[e.TouchDevice.Id] = stroke;
@@ -112,7 +119,7 @@ namespace SelroFen.EdupenPRO.PlugInBoards.Views
             {
                 // Moves for an id with no open stroke are ignored, for example a finger that went
                 // down while the pen was active.
-                if (this_canvas != null && LeftTouchIDStrokes[e.TouchDevice.Id] != null)
+                if (this_canvas != null && e.TouchDevice.Id < LeftTouchIDStrokes.Count && LeftTouchIDStrokes[e.TouchDevice.Id] != null)
                 {
                     TouchPoint touchpoint = e.GetTouchPoint(this_canvas);
                     LeftTouchIDStrokes[e.TouchDevice.Id].StylusPoints.Add(new StylusPoint(touchpoint.Position.X, touchpoint.Position.Y));
@@ -120,7 +127,7 @@ namespace SelroFen.EdupenPRO.PlugInBoards.Views
             }
             else
             {
-                if (this_canvas != null && RightTouchIDStrokes[e.TouchDevice.Id] != null)
+                if (this_canvas != null && e.TouchDevice.Id < RightTouchIDStrokes.Count && RightTouchIDStrokes[e.TouchDevice.Id] != null)
                 {
                     TouchPoint touchpoint = e.GetTouchPoint(this_canvas);
                     RightTouchIDStrokes[e.TouchDevice.Id].StylusPoints.Add(new StylusPoint(touchpoint.Position.X, touchpoint.Position.Y));
@@ -146,7 +153,7 @@ namespace SelroFen.EdupenPRO.PlugInBoards.Views
             }
             if (this_canvas.Name == "CanvasLeft")
             {
-                if (this_canvas != null && LeftTouchIDStrokes[e.TouchDevice.Id] != null)
+                if (this_canvas != null && e.TouchDevice.Id < LeftTouchIDStrokes.Count && LeftTouchIDStrokes[e.TouchDevice.Id] != null)
                 {
                     // Smoothing is applied only once the stroke is finished. Clearing the slot
                     // lets the same id start a new stroke later.
@@ -156,7 +163,7 @@ namespace SelroFen.EdupenPRO.PlugInBoards.Views
             }
             else
             {
-                if (this_canvas != null && RightTouchIDStrokes[e.TouchDevice.Id] != null)
+                if (this_canvas != null && e.TouchDevice.Id < RightTouchIDStrokes.Count && RightTouchIDStrokes[e.TouchDevice.Id] != null)
                 {
                     RightTouchIDStrokes[e.TouchDevice.Id].DrawingAttributes.FitToCurve = true;
                     RightTouchIDStrokes[e.TouchDevice.Id] = null;

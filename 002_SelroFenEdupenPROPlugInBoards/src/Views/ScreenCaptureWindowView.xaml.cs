@@ -79,7 +79,9 @@ namespace SelroFen.EdupenPRO.PlugInBoards.Views
                 Point virtual_pt = this.PointToScreen(new Point(X, Y));
 
                 // 캡쳐 좌표
-                Rect CaptureArea = new Rect(virtual_pt.X, virtual_pt.Y, W, H);
+                // Both corners are turned into device pixels, so the size scales with the display
+                // as the origin does.
+                Rect CaptureArea = new Rect(virtual_pt, this.PointToScreen(new Point(X + W, Y + H)));
 
                 // 캡쳐
                 if (CaptureArea.Width > 4 && CaptureArea.Height > 4 && VM != null)
@@ -104,6 +106,7 @@ namespace SelroFen.EdupenPRO.PlugInBoards.Views
                 // is measured back to the start, because a Rectangle's size cannot be negative.
                 if (pt.X > _startPoint.X)
                 {
+                    Canvas.SetLeft(rect, _startPoint.X);
                     rect.Width = pt.X - _startPoint.X;
                 }
                 else
@@ -113,6 +116,7 @@ namespace SelroFen.EdupenPRO.PlugInBoards.Views
                 }
                 if (pt.Y > _startPoint.Y)
                 {
+                    Canvas.SetTop(rect, _startPoint.Y);
                     rect.Height = pt.Y - _startPoint.Y;
                 }
                 else
