@@ -26,10 +26,10 @@ namespace SelroFen.EdupenPRO.SideBar.Views
 
 		private void SidePanelView_Loaded(object sender, RoutedEventArgs e)
 		{
-			// Runs only when the DataContext is the panel model. For example, a 600-high panel
-			// gives 472.
+			// Runs only when the DataContext is the panel model. It takes off the three 28-high
+			// bar headers, as SizeChanged does: for example, a 600-high panel gives 516.
 			if (VM != null)
-				VM.ContentHeight = this.ActualHeight - 128;
+				VM.ContentHeight = this.ActualHeight - 84;
 		}
 
 		private void SidePanelView_LayoutUpdated(object sender, EventArgs e)
