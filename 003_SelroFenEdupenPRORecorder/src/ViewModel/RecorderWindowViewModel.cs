@@ -122,15 +122,19 @@ namespace SelroFen.EdupenPRO.Recorder.ViewModel
 
         /// <summary>
         /// After this, the next ShowWindowExecute builds a fresh control and sets its license key
-        /// again.
+        /// again. A recording still running is stopped first, so its file is finished.
         /// </summary>
         public void UnLoaded()
         {
             if (_axScreen != null && !_axScreen.IsDisposed)
             {
+                if (_onRecord)
+                    _axScreen.Stop();
                 _axScreen.Dispose();
                 _axScreen = null;
             }
+            _onRecord = false;
+            _isPaused = false;
             _recorderWindow = null;
         }
 
