@@ -90,7 +90,7 @@ namespace SCREEN2VIDEOLib
         {
             // Teardown runs first and finalization is suppressed only afterwards, so if the
             // teardown throws, the finalizer is still due to run.
-            this.Finalize();
+            this.Teardown();
             GC.SuppressFinalize(this);
         }
     }

@@ -28,11 +28,17 @@ namespace SCREEN2VIDEOLib
 	internal sealed partial class _DScreen2VideoEvents_EventProvider
 	{
 		/// <summary>
+		/// The finalizer: a provider that was never disposed still lets go of the connection point.
+		/// </summary>
+		~_DScreen2VideoEvents_EventProvider()
+		{
+			Teardown();
+		}
+
+		/// <summary>
 		/// Unadvises every sink helper still connected and releases the connection point.
 		/// </summary>
-#pragma warning disable 465
-		public void Finalize()
-#pragma warning restore 465
+		private void Teardown()
 		{
 			System.Threading.Monitor.Enter(this);
 			try
