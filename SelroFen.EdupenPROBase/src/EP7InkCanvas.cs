@@ -27,7 +27,6 @@ namespace SelroFen.EdupenPRO
         {
             if (_editor.ScreenInput == PageEditorViewModel.ScreenInputMode.Brush && !customRenderer.IsStylus)
             {
-                StylusPointCollection points = e.Stroke.StylusPoints;
                 StylusPointCollection newPoints = new StylusPointCollection();
 
                 for (int i = 0; i < e.Stroke.StylusPoints.Count; i++)

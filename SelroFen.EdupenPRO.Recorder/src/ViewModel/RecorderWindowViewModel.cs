@@ -405,7 +405,7 @@ namespace SelroFen.EdupenPRO.Recorder.ViewModel
             Rect screenBounds = WpfScreen.Primary.DeviceBounds;
 
             area.X = screenBounds.Width;
-            area.Y = WpfScreen.Primary.DeviceBounds.Height;       
+            area.Y = screenBounds.Height;       
             return area;
         }
 

@@ -45,7 +45,6 @@ namespace SelroFen.EdupenPRO.ViewModels
             // The saved menu position starts as bottom. A toggle that finds the menu hidden before
             // any position was saved therefore shows it at the bottom.
             _isVisibleMainMenuBottom = true;
-            IntPtr wih = new System.Windows.Interop.WindowInteropHelper(Application.Current.MainWindow).Handle;
 
             // RegisterWindowMessage returns the same id for the same string across processes in a
             // session. That shared id is what lets another program send this message. A return of

@@ -46,10 +46,9 @@ namespace SelroFen.EdupenPRO.Adorners
 
             InitializeComponent();
 
-            Rect rect = Rect.Empty;
             // Expects a non-empty selection: the bounds of an empty collection are Rect.Empty,
             // whose negative-infinite Width cannot be assigned below.
-            rect = _strokes.GetBounds();
+            Rect rect = _strokes.GetBounds();
 
             Width = rect.Width;
             Height = rect.Height;

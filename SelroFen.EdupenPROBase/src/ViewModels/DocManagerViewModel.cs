@@ -161,7 +161,6 @@ namespace SelroFen.EdupenPRO.ViewModels
                 // start with that text, the name becomes "<date>(2).epDoc", or the next number
                 // after it that no file in DocDir has yet.
                 string fileName = DateTime.Now.ToLongDateString();
-                FileInfo[] infos = AppManager.DocDir.GetFiles("*.epDoc");
                 // The pattern matches any extension, so .xps exports named with the same date also
                 // raise the counter.
                 FileInfo[] existingFiles = AppManager.DocDir.GetFiles(fileName + "*");
@@ -213,7 +212,6 @@ namespace SelroFen.EdupenPRO.ViewModels
             if (this.SaveAsFileDialogAndSaveCanExecute())
             {
                 string fileName = DateTime.Now.ToLongDateString();
-                FileInfo[] infos = AppManager.DocDir.GetFiles("*.epDoc");
                 // Uses the same naming as Save, but here the name is only a suggestion. The user
                 // may choose another name or folder.
                 FileInfo[] existingFiles = AppManager.DocDir.GetFiles(fileName + "*");

@@ -241,7 +241,7 @@ namespace SelroFen.EdupenPRO.ViewModels
                 rect = new Rectangle();
                 // Translucent magenta fill with alpha 33 of 255, so ink underneath stays visible.
                 rect.Fill = new SolidColorBrush(Color.FromArgb(33, 255, 0, 255));
-                rect.Stroke = rect.Stroke = new SolidColorBrush(Colors.Magenta);
+                rect.Stroke = new SolidColorBrush(Colors.Magenta);
                 rect.Width = 1;
                 rect.Height = 1;
                 InkCanvas.SetLeft(rect, this._startPoint.X);

@@ -242,10 +242,9 @@ namespace SelroFen.EdupenPRO.ViewModels
             {
                 // Created on first read and reused afterwards, so every binding shares one
                 // instance.
-                var localCondition = _cmdToggleMainWindowVisibility;
-                if (localCondition != null)
+                if (_cmdToggleMainWindowVisibility != null)
                 {
-                    return localCondition;
+                    return _cmdToggleMainWindowVisibility;
                 }
                 return _cmdToggleMainWindowVisibility = new RelayCommand(() => ToggleMainWindowVisibilityExecute(),
                                                                 () => ToggleMainWindowVisibilityCanExecute());
