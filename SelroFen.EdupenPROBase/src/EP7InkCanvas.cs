@@ -72,8 +72,8 @@ namespace SelroFen.EdupenPRO
                 {
 
                     Point nowPoint = (Point)stylusPoints[i];
-                    var tt = Point.Subtract(prevPoint, nowPoint);
-                    var len = tt.Length;
+                    var delta = Point.Subtract(prevPoint, nowPoint);
+                    var len = delta.Length;
                     len = len > maxLength ? (maxLength - 0.01) : len;
                     len = maxLength - len;
                     var nowPressure = len / maxLength;

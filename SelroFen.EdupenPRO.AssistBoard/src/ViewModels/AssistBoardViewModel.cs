@@ -338,7 +338,7 @@ namespace SelroFen.EdupenPRO.AssistBoard.ViewModels
 
                 if (result == true)
                 {
-                    string filenName = saveDlg.FileName;
+                    string fileName = saveDlg.FileName;
 
                     var height = (int)param.ActualHeight;
                     var width = (int)param.ActualWidth;
@@ -352,7 +352,7 @@ namespace SelroFen.EdupenPRO.AssistBoard.ViewModels
                     BitmapEncoder encoder;
                     // Encoder is picked by the chosen file's extension; any other extension
                     // returns without writing a file.
-                    string extension = Path.GetExtension(filenName).ToLower();
+                    string extension = Path.GetExtension(fileName).ToLower();
                     switch (extension)
                     {
                         case ".gif":
@@ -370,7 +370,7 @@ namespace SelroFen.EdupenPRO.AssistBoard.ViewModels
 
                     encoder.Frames.Add(BitmapFrame.Create(target));
                     // File.Create overwrites an existing file of the same name.
-                    using (var stream = File.Create(filenName))
+                    using (var stream = File.Create(fileName))
                     {
                         encoder.Save(stream);
                     }

@@ -67,18 +67,18 @@ namespace SelroFen.EdupenPRO.PlugInBoards.ViewModels
                     //캡쳐 디렉토리에 저장
                     string fileName = DateTime.Now.ToLongDateString();
                     int fileCounter = 0;
-                    bool loop = false;
+                    bool found = false;
                     string foundName = "";
                     // Picks the first unused name: the date followed by "(0).jpg", "(1).jpg" and
                     // so on. If "(0)" and "(1)" already exist, the file gets "(2)".
-                    while (!loop)
+                    while (!found)
                     {
                         foundName = fileName + "(" + fileCounter.ToString() + ").jpg";
                         var findFile = AppManager.CaptureDir.GetFiles(foundName);
                         
                         if (findFile.Count() == 0)
                         {
-                            loop = true;
+                            found = true;
                         }
                         fileCounter++;
                     }

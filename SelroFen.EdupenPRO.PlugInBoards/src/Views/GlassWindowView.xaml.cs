@@ -108,8 +108,8 @@ namespace SelroFen.EdupenPRO.PlugInBoards.Views
             var touchClickGap = now.Subtract(_touchClickDownTime);
             // Ticks are 100 ns, so dividing by 1000 gives 0.1 ms units. A value below 400 means a
             // press shorter than 40 ms counts as a tap.
-            long flag = touchClickGap.Ticks / 1000;
-            if (flag < 400)
+            long pressTime = touchClickGap.Ticks / 1000;
+            if (pressTime < 400)
             {
                 // Drops the newest stroke so the tap leaves no ink. Last() would throw on an empty
                 // collection.

@@ -35,8 +35,8 @@ namespace SelroFen.EdupenPRO.Controls
             double scWidth = SystemParameters.PrimaryScreenWidth;
             double scHeight = SystemParameters.PrimaryScreenHeight;
 
-            int a = 0;//좌표 상태 : 0 - 윗쪽, 1 - 아래쪽, 2 - 가운데
-            int b = 0;//좌표 상태 : 0 - 왼쪽, 1 - 오른쪽, 2 - 가운데
+            int posTypeH = 0;//좌표 상태 : 0 - 윗쪽, 1 - 아래쪽, 2 - 가운데
+            int posTypeW = 0;//좌표 상태 : 0 - 왼쪽, 1 - 오른쪽, 2 - 가운데
 
 
 
@@ -44,33 +44,33 @@ namespace SelroFen.EdupenPRO.Controls
             // near the top it opens below; otherwise it is centred vertically on it.
             if (scHeight - p.Y < scHeight * 0.15)
             {
-                a = 1;
+                posTypeH = 1;
             }
             else if (scHeight - p.Y > scHeight * 0.85)
             {
-                a = 0;
+                posTypeH = 0;
             }
             else
             {
-                a = 2;
+                posTypeH = 2;
             }
 
             // The same 15% rule on the horizontal axis: near the right edge it opens to the left
             // of the pointer.
             if (scWidth - p.X < scWidth * 0.15)
             {
-                b = 1;
+                posTypeW = 1;
             }
             else if (scWidth - p.X > scWidth * 0.85)
             {
-                b = 0;
+                posTypeW = 0;
             }
             else
             {
-                b = 2;
+                posTypeW = 2;
             }
 
-            switch(a)
+            switch(posTypeH)
             {
                 case 0 :
                     // The 24-pixel gap keeps the dialog from covering the pointer.
@@ -86,7 +86,7 @@ namespace SelroFen.EdupenPRO.Controls
                     break;
             }
 
-            switch (b)
+            switch (posTypeW)
             {
                 case 0 :
                     this.Left = p.X + 24;

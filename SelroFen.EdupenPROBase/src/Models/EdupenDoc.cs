@@ -41,15 +41,15 @@ namespace SelroFen.EdupenPRO.Models
         }
         public static EdupenDoc DeSerialize(string filename)
         {
-            EdupenDoc objectToSerialize;
+            EdupenDoc doc;
             using (Stream stream = File.Open(filename, FileMode.Open))
             {
                 BinaryFormatter bFormatter = new BinaryFormatter();
                 bFormatter.Binder = new DocumentBinder();
 
-                objectToSerialize = (EdupenDoc)bFormatter.Deserialize(stream);
+                doc = (EdupenDoc)bFormatter.Deserialize(stream);
             }
-            return objectToSerialize;
+            return doc;
         }
 
         #endregion  

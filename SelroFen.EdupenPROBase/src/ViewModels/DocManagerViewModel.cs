@@ -286,18 +286,18 @@ namespace SelroFen.EdupenPRO.ViewModels
         {
             string fileName = DateTime.Now.ToLongDateString();
             int i = 0;
-            bool flag = false;
+            bool found = false;
             string name = "";
 
             // Tries "(0)", "(1)" and so on until no such .xps exists in DocDir. The suggested name
             // always carries a suffix, even the first one.
-            while (!flag)
+            while (!found)
             {
                 name = fileName + "(" + i.ToString() + ").xps";
                 FileInfo[] infos = AppManager.DocDir.GetFiles(name);
                 if (infos.Count() == 0)
                 {
-                    flag = true;
+                    found = true;
                 }
 
                 i++;
