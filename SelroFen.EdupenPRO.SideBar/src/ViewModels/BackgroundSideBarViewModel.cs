@@ -18,7 +18,7 @@ namespace SelroFen.EdupenPRO.SideBar.ViewModels
 		#region  Static
 
 		private static BackgroundSideBarViewModel _instance;
-		public new static BackgroundSideBarViewModel Instance
+		public static BackgroundSideBarViewModel Instance
 		{
 			get
 			{

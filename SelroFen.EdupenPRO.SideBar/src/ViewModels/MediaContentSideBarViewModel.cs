@@ -18,7 +18,7 @@ namespace SelroFen.EdupenPRO.SideBar.ViewModels
 		#region  Static
 
 		private static MediaContentSideBarViewModel _instance;
-		public new static MediaContentSideBarViewModel Instance
+		public static MediaContentSideBarViewModel Instance
 		{
 			get
 			{

@@ -6,7 +6,7 @@ namespace SelroFen.EdupenPRO.SideBar.ViewModels
 	public class PageListSideBarViewModel : SideBarViewModel
 	{
 		private static PageListSideBarViewModel _instance;
-		public new static PageListSideBarViewModel Instance
+		public static PageListSideBarViewModel Instance
 		{
 			get
 			{

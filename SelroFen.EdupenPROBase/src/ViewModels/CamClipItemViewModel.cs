@@ -1,6 +1,5 @@
 using System.Windows.Media.Imaging;
 
-using SelroFen;
 using SelroFen.EdupenPRO.Models;
 using SelroFen.EdupenPRO.WebCam;
 using System.Windows.Controls;
