@@ -166,9 +166,9 @@ namespace SelroFen.EdupenPRO.Recorder.ViewModel
         }
         #endregion
 
-        #region 40.Recorder 시작 비디오 리코더 액션 핸들러
+        #region Recorder 시작 비디오 리코더 액션 핸들러
 
-        //40.Recorder 시작
+        //Recorder 시작
         RelayCommand _cmdStartRec;
         public RelayCommand CmdStartRec
         {
@@ -268,9 +268,9 @@ namespace SelroFen.EdupenPRO.Recorder.ViewModel
         }
         #endregion
 
-        #region 41.Recorder 중지/재생 액션 핸들러
+        #region Recorder 중지/재생 액션 핸들러
 
-        //41.Recorder 중직/재생
+        //Recorder 중직/재생
 
         RelayCommand _cmdStopRec;
 
@@ -328,7 +328,7 @@ namespace SelroFen.EdupenPRO.Recorder.ViewModel
         }
         #endregion
 
-        #region 42.Recorder 일시중지 액션 핸들러 
+        #region Recorder 일시중지 액션 핸들러 
 
         RelayCommand _cmdPauseRec;
 
@@ -362,9 +362,9 @@ namespace SelroFen.EdupenPRO.Recorder.ViewModel
         }
         #endregion
 
-        #region 43.Recorder 재시작 액션 핸들러
+        #region Recorder 재시작 액션 핸들러
 
-        // 43.Recorder 재시작 
+        // Recorder 재시작 
         RelayCommand _cmdResumeRec;
 
         public RelayCommand CmdResumeRec

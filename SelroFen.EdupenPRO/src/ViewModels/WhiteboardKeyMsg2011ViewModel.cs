@@ -164,7 +164,7 @@ namespace SelroFen.EdupenPRO.ViewModels
 
                 case 4294574079:
                 case 4294967289:
-                    //Ctrl+Shift+Enter  2.2.7 선명도 개선 모드
+                    //Ctrl+Shift+Enter  선명도 개선 모드
                     MainMenuBar.CmdToggleWindowMode.Execute(null);
                     break;
 
@@ -205,7 +205,7 @@ namespace SelroFen.EdupenPRO.ViewModels
                     break;
 
                 case 4294966271:
-                    // pageup         2.3.1.7 시력보완 모드로 변경
+                    // pageup         시력보완 모드로 변경
                     MainMenu.CurrentSubMenuState = MainMenuViewModel.SubMenuState.Tools;
                     SubMenuTool.CmdOpenMagicWindow.Execute(null);
                     MagicWindowViewModel.Instance.CmdSetFixedMag.Execute(null);
