@@ -157,7 +157,7 @@ namespace SelroFen.EdupenPRO.Recorder.ViewModel
                 // recorded.
                 if (_fileformat.Content as string == "wmv")
                 {
-                    if (Wow.Is64BitOperatingSystem)
+                    if (Environment.Is64BitOperatingSystem)
                     {
                         MessageBox.Show(this.LocalizedString.StringResource.WarningWMV64Bit, "Warning", MessageBoxButton.OK);
                     }
